@@ -44,7 +44,7 @@ namespace Zalvotia.Ics.Roller.Web.Pages.Weixin.Roller.AlarmRecord
             Filter = new FilterModel();
             // Default range covers the last month inclusive of today: on 15 March it runs from 15
             // February to 15 March, both at midnight.
-            Filter.StartAlarmTime = DateTime.Today.AddMonths(-1).AddDays(1);
+            Filter.StartAlarmTime = DateTime.Today.AddMonths(-1);
             Filter.EndAlarmTime = DateTime.Today;
             await Task.CompletedTask;
         }

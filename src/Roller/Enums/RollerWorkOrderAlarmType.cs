@@ -1,0 +1,8 @@
+namespace Zalvotia.Ics.Roller.Enums;
+
+public enum RollerWorkOrderAlarmType
+{
+    Speed,
+    Vibration,
+    Temperature
+}

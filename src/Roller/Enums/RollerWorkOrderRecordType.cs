@@ -1,0 +1,7 @@
+namespace Zalvotia.Ics.Roller.Enums;
+
+public enum RollerWorkOrderRecordType
+{
+    Static,
+    Vibration
+}

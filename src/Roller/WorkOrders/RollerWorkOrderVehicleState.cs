@@ -1,0 +1,8 @@
+namespace Zalvotia.Ics.Roller.WorkOrders;
+
+public enum RollerWorkOrderVehicleState
+{
+    WAIT,
+    WORKING,
+    END
+}
