@@ -26,21 +26,14 @@ public class AbpNavigationOptions
     public List<IMenuContributor> MenuContributors { get; } = new();
 }
 
-public class ApplicationMenu
+/// <summary>
+/// A named menu: the root item that holds the menu's items.
+/// </summary>
+public class ApplicationMenu : ApplicationMenuItem
 {
-    public string Name { get; }
-
-    public List<ApplicationMenuItem> Items { get; } = new();
-
     public ApplicationMenu(string name)
+        : base(name, name)
     {
-        Name = name;
-    }
-
-    public ApplicationMenu AddItem(ApplicationMenuItem item)
-    {
-        Items.Add(item);
-        return this;
     }
 }
 
