@@ -31,10 +31,10 @@ namespace Zalvotia.Ics.Roller.Web.Menus
             // "2"; a null or any other value leaves it out.
             if (value == "2")
             {
-                var ct = context.ServiceProvider.GetService<ICurrentTenant>();
+                var currentTenant = context.ServiceProvider.GetService<ICurrentTenant>();
                 // Outside a tenant Id is null, so the link carries the all-zero Guid as
                 // workOrderId; the tenant Id is passed where a work order Id is expected.
-                Guid currentTenantId = ct.Id ?? Guid.Empty;
+                Guid currentTenantId = currentTenant.Id ?? Guid.Empty;
                 context.Menu.AddItem(
                    new ApplicationMenuItem(
                        "Roller.Home",
@@ -47,9 +47,8 @@ namespace Zalvotia.Ics.Roller.Web.Menus
             }
 
             //setting
-            var isa = await context.IsGrantedAsync("Roller.AlarmSetting");
             // Each alarm entry is checked on its own, so a user may see either, both or neither.
-            if (isa)
+            if (await context.IsGrantedAsync("Roller.AlarmSetting"))
             {
                 context.Menu.AddItem(
                    new ApplicationMenuItem(
@@ -60,8 +59,7 @@ namespace Zalvotia.Ics.Roller.Web.Menus
                );
             }
             //record
-            var iar = await context.IsGrantedAsync("Roller.AlarmRecord");
-            if (iar)
+            if (await context.IsGrantedAsync("Roller.AlarmRecord"))
             {
                 context.Menu.AddItem(
                    new ApplicationMenuItem(
