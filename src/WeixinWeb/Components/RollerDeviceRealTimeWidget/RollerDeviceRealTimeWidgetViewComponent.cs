@@ -32,11 +32,11 @@ public class RollerDeviceRealTimeWidgetViewComponent : AbpViewComponent
     /// </summary>
     public async Task<IViewComponentResult> InvokeAsync(Guid workOrderId)
     {
-        var oresult = await _workOrderDeviceService.GetAllListAsync(workOrderId);
+        var devicesResult = await _workOrderDeviceService.GetAllListAsync(workOrderId);
         var viewModel = new RollerDeviceRealTimeWidgetViewModel
         {
             WorkOrderId = workOrderId,
-            WorkOrderDevices = [.. oresult.Items]
+            WorkOrderDevices = [.. devicesResult.Items]
         };
         // The full path is given because the view lives under Components rather than the default
         // view-component folder.
