@@ -11,7 +11,7 @@ public class RollerMenuContributor : IMenuContributor
 {
     public async Task ConfigureMenuAsync(MenuConfigurationContext context)
     {
-        if (context.Menu.Name == "Main")
+        if (context.Menu.Name == StandardMenus.Main)
         {
             await ConfigureMainMenuAsync(context);
         }
